@@ -1,6 +1,5 @@
 using Ac.Mui;
 using QuareTor.CommonControls.UI.TreeConfiguration.Classes;
-using QuareTor.Revit.FramingExtensions4D.Classes.PartDescription.ContainerData;
 
 namespace QuareTor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F;
 

@@ -1,7 +1,6 @@
 using Ac.Mui;
 using QuareTor.CommonControls.UI.TreeConfiguration.Classes;
 using QuareTor.CommonControls.UI.TreeConfiguration.Interfaces;
-using QuareTor.Revit.FramingExtensions4D.Classes.PartDescription.ContainerData;
 
 
 namespace QuareTor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L

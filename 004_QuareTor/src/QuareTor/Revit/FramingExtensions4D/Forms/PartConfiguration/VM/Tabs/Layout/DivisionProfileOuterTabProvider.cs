@@ -1,6 +1,5 @@
 using Ac.Mui;
 using QuareTor.CommonControls.UI.TreeConfiguration.Classes;
-using QuareTor.Revit.FramingExtensions4D.Classes.Layout;
 using QuareTor.Revit.FramingExtensions4D.Classes.Utils;
 using QuareTor.Revit.FramingExtensions4D.Classes;
 

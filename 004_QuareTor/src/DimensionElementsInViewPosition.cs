@@ -1,0 +1,6 @@
+public enum DimensionElementsInViewPosition
+{
+    Front,
+    Back,
+    Sides
+}

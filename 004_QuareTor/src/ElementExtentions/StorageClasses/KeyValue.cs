@@ -1,0 +1,6 @@
+namespace QuareTor.ElementExtentions.StorageClasses
+{
+    public class KeyValue
+    {
+    }
+}

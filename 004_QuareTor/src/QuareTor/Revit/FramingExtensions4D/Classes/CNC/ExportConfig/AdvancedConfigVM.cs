@@ -1,0 +1,6 @@
+namespace QuareTor.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
+{
+    public class AdvancedConfigVM
+    {
+    }
+}
