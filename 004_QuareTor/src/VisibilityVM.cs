@@ -119,7 +119,9 @@ public class VisibilityVM :INotifyPropertyChanged
     /// </summary>
     public VisibilityVM GetCopy()
     {
-        return (VisibilityVM)this.MemberwiseClone();
+        var copy = (VisibilityVM)this.MemberwiseClone();
+        copy.PropertyChanged = null;
+        return copy;
     }
 
 }
