@@ -1,6 +1,5 @@
 using System.Reflection;
 using System.Text;
-using System.Windows;
 using System.Windows.Forms;
 using System.Xaml;
 using Ac.Mui;

@@ -1,4 +1,3 @@
-using QuareTor.Geometry.PlanarFaceNameSpace;
 using QuareTor.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
 using QuareTor.GeometryAnalyzer.GeometryParsers.CutParsing.Cuts;
 using QuareTor.GeometryAnalyzer.Models;

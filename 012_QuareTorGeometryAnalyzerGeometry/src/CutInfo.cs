@@ -1,0 +1,6 @@
+namespace QuareTor.GeometryAnalyzer.GeometryParsers.CutParsing.Cuts
+{
+    public class CutInfo
+    {
+    }
+}

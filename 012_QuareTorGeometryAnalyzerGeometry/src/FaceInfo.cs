@@ -1,0 +1,6 @@
+namespace QuareTor.GeometryAnalyzer.Models
+{
+    public class FaceInfo
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace QuareTor.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
+{
+    public interface IParsedElement
+    {
+    }
+}
