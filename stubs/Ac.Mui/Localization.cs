@@ -16,14 +16,13 @@ namespace Ac.Mui
             return GetString(Assembly.GetCallingAssembly(), code, null, null, false, false);
         }
 
-        public static string GetString(Assembly assembly, string code, string defaultValue, object owner, bool addColon, bool upperCase)
+        /// <summary>The text of the code in the assembly's table, else the default, else the code.</summary>
+        public static string GetString(Assembly assembly, string code, string defaultValue, object owner, bool option1, bool option2)
         {
             string text = Lookup(assembly, code);
-            if (string.IsNullOrEmpty(text))
-                text = string.IsNullOrEmpty(defaultValue) ? code : defaultValue;
-            if (addColon)
-                text += ":";
-            return upperCase ? text.ToUpper(CultureInfo.CurrentUICulture) : text;
+            if (!string.IsNullOrEmpty(text))
+                return text;
+            return string.IsNullOrEmpty(defaultValue) ? code : defaultValue;
         }
 
         /// <summary>Sets the text of each control below the container whose Tag (or else Name) is a code in the table.</summary>
