@@ -1,0 +1,8 @@
+namespace QuareTor.CommonControls.UI;
+
+public enum UserProficiencyLevel
+{
+    Beginner,
+    Intermediate,
+    Advanced
+}
