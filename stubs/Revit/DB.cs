@@ -89,6 +89,7 @@ namespace Autodesk.Revit.DB
         public string UniqueId { get; internal set; }
         public string Name { get; set; }
         public Document Document { get; internal set; }
+        public Location Location { get; set; }
         /// <summary>Adds a parameter of that name to the element (the element's family defines it in Revit).</summary>
         public Parameter AddParameter(string name) => _parameters[name] = new Parameter(name);
         public Parameter LookupParameter(string name) => _parameters.TryGetValue(name, out var p) ? p : null;
@@ -101,6 +102,7 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<Element> _elements = new List<Element>();
         public string Title { get; set; }
+        public Autodesk.Revit.Creation.Document Create => new Autodesk.Revit.Creation.Document(this);
         public T Add<T>(T element) where T : Element
         {
             element.Id = new ElementId(_elements.Count + 1);

@@ -1,0 +1,6 @@
+namespace QuareTor.Revit.FramingDimensioning.BusinessLogic.Factories.Helpers
+{
+    public class ElementOrLinkedElement
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace QuareTor.Common.ValueProviders.Interfaces
+{
+    public interface IValueProvider<T>
+    {
+        T Value { get; }
+    }
+}
