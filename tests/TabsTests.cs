@@ -12,6 +12,7 @@ using Xunit;
 
 namespace QuareTor.Tests
 {
+    [Collection("ProcessState")]
     public class TabsTests
     {
         private const string Images = "pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\";
@@ -92,15 +93,10 @@ namespace QuareTor.Tests
             tab.AddTabCommand.Execute(null);
             Assert.Same(tab, added);
 
-            var language = ConfigAppDomain.GetDesiredLanguage();
-            try
+            using (new ProcessStateScope())
             {
                 ConfigAppDomain.SetDesiredLanguage("de");
                 Assert.Equal(details + "PointSideFacesTree_Tab1_2D_X_de.png", new PointSideFacesTab(null, null, null, null).TabInnerImage);
-            }
-            finally
-            {
-                ConfigAppDomain.SetDesiredLanguage(language);
             }
         }
     }

@@ -18,6 +18,7 @@ namespace QuareTor.Tests
     /// <summary>
     /// Sets the process-wide host, tool and tree settings; each test restores them.
     /// </summary>
+    [Collection("ProcessState")]
     public class TreeNodesInfoTests
     {
         private const string Tree = "pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\";
