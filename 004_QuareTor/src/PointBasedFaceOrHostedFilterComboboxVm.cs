@@ -1,7 +1,7 @@
 using QuareTor.CommonControls.UI.DisplayModel;
 using QuareTor.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using QuareTor.Revit.FramingExtensions4D;
-using Ac.Mui;
+using Localization = Ac.Mui.Localization;
 using QuareTor.Common.Model;
 using System.Collections.ObjectModel;
 using System.Windows;

@@ -78,8 +78,11 @@ namespace Autodesk.Revit.DB
         public string Name { get; }
         public bool IsReadOnly { get; set; }
         private string _value;
+        private double _double;
         public string AsString() => _value;
+        public double AsDouble() => _double;
         public bool Set(string value) { if (IsReadOnly) return false; _value = value; return true; }
+        public bool Set(double value) { if (IsReadOnly) return false; _double = value; return true; }
     }
 
     public class Element
@@ -122,9 +125,17 @@ namespace Autodesk.Revit.DB
 
     public class DimensionType : ElementType { }
 
-    public class FamilySymbol : ElementType { }
+    public class FamilySymbol : ElementType
+    {
+        public string FamilyName { get; set; }
+    }
 
-    public class HostObjAttributes : ElementType { }
+    public class HostObjAttributes : ElementType
+    {
+        /// <summary>The type's preview picture, if it has one.</summary>
+        public System.Drawing.Bitmap PreviewImage { get; set; }
+        public System.Drawing.Bitmap GetPreviewImage(System.Drawing.Size size) => PreviewImage == null ? null : new System.Drawing.Bitmap(PreviewImage, size);
+    }
 
     public enum WallKind { Unknown = -1, Basic = 0, Curtain = 1, Stacked = 2 }
 
@@ -133,7 +144,10 @@ namespace Autodesk.Revit.DB
         public WallKind Kind { get; set; }
     }
 
-    public class GraphicsStyle : Element { }
+    public class GraphicsStyle : Element
+    {
+        public Category GraphicsStyleCategory { get; set; }
+    }
 
     public class FilteredElementCollector
     {

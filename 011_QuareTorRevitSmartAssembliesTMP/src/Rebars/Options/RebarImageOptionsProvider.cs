@@ -1,5 +1,5 @@
 using QuareTor.Revit.FramingExtensions4D;
-using QuareTor.Utilities;
+using AppDomainUtils = QuareTor.Utilities.AppDomainUtils;
 using QuareTor.WorkshopDrawings.Image;
 using System.IO;
 

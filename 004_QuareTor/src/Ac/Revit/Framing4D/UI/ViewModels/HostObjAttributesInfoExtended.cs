@@ -1,5 +1,4 @@
 using Autodesk.Revit.DB;
-using QuareTor.Revit.FramingExtensions4D.FrameHost.BaseMaterialProviders;
 using QuareTor.Revit.FramingExtensions4D.FrameHost.HostObjAttributes;
 using System.Drawing;
 using System.Windows;

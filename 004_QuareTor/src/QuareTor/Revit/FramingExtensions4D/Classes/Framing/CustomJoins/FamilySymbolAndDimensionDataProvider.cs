@@ -1,15 +1,10 @@
 using QuareTor.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.Model;
-using QuareTor.Revit.FramingExtensions4D.Classes.Framing.CompoundStructures;
-using QuareTor.Revit.FramingExtensions4D.Classes.Framing.FramingJoins.JoinerLibraries;
 using QuareTor.Revit.FramingExtensions4D.Classes.Framing.MaterialDimension;
 using QuareTor.Revit.FramingExtensions4D.Classes.Framing.Symbols;
-using QuareTor.Revit.FramingExtensions4D.Exceptions;
-using QuareTor.Revit.FramingExtensions4D.Libraries;
 
 using Autodesk.Revit.DB;
 using QuareTor.Utilities;
 using QuareTor.Revit.FramingExtensions4D.Classes.Framing.FramingJoins;
-using QuareTor.Revit.FramingExtensions4D.Common;
 
 
 namespace QuareTor.Revit.FramingExtensions4D.Classes.Framing.CustomJoins

@@ -1,6 +1,4 @@
-using QuareTor.Revit.FramingExtensions4D.Classes.Selection;
 using QuareTor.Revit.FramingExtensions4D.Classes.Services.Search;
-using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;

@@ -1,0 +1,6 @@
+namespace QuareTor.Revit.FramingExtensions4D.Classes.WorkShop.SmartTags
+{
+    public class TaggingConfiguration
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace QuareTor.Revit.FramingExtensions4D.Forms.SmartAssemblies.Priority
+{
+    public enum DimensionableItemType
+    {
+    }
+}

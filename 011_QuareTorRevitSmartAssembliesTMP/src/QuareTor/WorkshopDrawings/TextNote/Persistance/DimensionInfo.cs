@@ -1,0 +1,6 @@
+namespace QuareTor.WorkshopDrawings.TextNote.Persistance
+{
+    public class DimensionInfo
+    {
+    }
+}
