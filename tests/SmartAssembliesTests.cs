@@ -1,10 +1,15 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using Autodesk.Revit.DB;
 using QuareTor.Revit.FramingExtensions4D.Classes.WorkShop;
 using QuareTor.Revit.SmartAssemblies.TMP;
 using QuareTor.Revit.SmartAssemblies.TMP.DimensionSystem.DimensionComments;
 using QuareTor.Revit.SmartAssemblies.TMP.Rebars;
+using QuareTor.Revit.SmartAssemblies.TMP.Rebars.Options;
 using QuareTor.Revit.SmartAssemblies.TMP.ToExtensions;
+using QuareTor.Utilities.AppDomainUtils;
+using QuareTor.WorkshopDrawings.Image;
 using Xunit;
 
 public class SmartAssembliesTests
@@ -28,6 +33,36 @@ public class SmartAssembliesTests
         setter.SetDetailLineStyleIfNeeded(curve, "Dash");
         Assert.Same(dash, curve.LineStyle);
         setter.SetDetailLineStyleIfNeeded(null, "Dash");
+    }
+
+    [Fact] // J35
+    public void RebarImageOptionsRoundTripInTheToolFolderOrItsAssembliesFolder()
+    {
+        string root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        string[] keys = { "ApplicationData_ProductE52", "ApplicationData_SubProductE52" };
+        var saved = Array.ConvertAll(keys, k => AppDomain.CurrentDomain.GetData(k) as string);
+        try
+        {
+            ConfigAppDomain.SetValue(keys[0], root);
+            foreach (var (subProduct, folder) in new[] { ("revit", "revit"), ("CLT", Path.Combine("CLT", "Assemblies")) })
+            {
+                ConfigAppDomain.SetValue(keys[1], subProduct);
+                Directory.CreateDirectory(Path.Combine(root, folder));
+                var provider = new RebarImageOptionsProvider();
+                Assert.Equal(256, provider.Get().Width);
+
+                provider.Persist(new ImageGeneratorOptions { Width = 64, Height = 32 });
+                Assert.True(File.Exists(Path.Combine(root, folder, "RebarImageConfiguration.xml")));
+                var read = new RebarImageOptionsProvider().Get();
+                Assert.Equal((64, 32), (read.Width, read.Height));
+            }
+        }
+        finally
+        {
+            for (int i = 0; i < keys.Length; i++)
+                ConfigAppDomain.SetValue(keys[i], saved[i]);
+            Directory.Delete(root, true);
+        }
     }
 
     [Fact] // J36
