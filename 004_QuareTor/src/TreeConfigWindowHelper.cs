@@ -1,5 +1,3 @@
-using QuareTor.Revit.CustomFramingJoins.Classes.DataClasses;
-using QuareTor.Revit.FramingExtensions4D.Forms.SmartAssemblies.ViewModels;
 using System;
 using System.Windows;
 
