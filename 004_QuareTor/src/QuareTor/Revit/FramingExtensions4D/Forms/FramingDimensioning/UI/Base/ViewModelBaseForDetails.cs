@@ -18,7 +18,7 @@ namespace QuareTor.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
-        protected void CloseView(bool result)
+        public void CloseView(bool result)
         {
             Close?.Invoke(result);
         }
