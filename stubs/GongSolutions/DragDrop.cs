@@ -12,11 +12,7 @@ namespace GongSolutions.Wpf.DragDrop
         public static readonly DependencyProperty IsDropTargetProperty =
             DependencyProperty.RegisterAttached("IsDropTarget", typeof(bool), typeof(DragDrop), new PropertyMetadata(false));
 
-        public static bool GetIsDragSource(UIElement target) => (bool)target.GetValue(IsDragSourceProperty);
-
         public static void SetIsDragSource(UIElement target, bool value) => target.SetValue(IsDragSourceProperty, value);
-
-        public static bool GetIsDropTarget(UIElement target) => (bool)target.GetValue(IsDropTargetProperty);
 
         public static void SetIsDropTarget(UIElement target, bool value) => target.SetValue(IsDropTargetProperty, value);
     }

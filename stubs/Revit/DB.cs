@@ -8,14 +8,12 @@ namespace Autodesk.Revit.DB
 {
     public class XYZ
     {
-        public XYZ() { }
         public XYZ(double x, double y, double z) { X = x; Y = y; Z = z; }
         public double X { get; }
         public double Y { get; }
         public double Z { get; }
         public static XYZ Zero => new XYZ(0, 0, 0);
         public static XYZ BasisX => new XYZ(1, 0, 0);
-        public static XYZ BasisY => new XYZ(0, 1, 0);
         public static XYZ BasisZ => new XYZ(0, 0, 1);
         public static XYZ operator +(XYZ a, XYZ b) => new XYZ(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
         public static XYZ operator -(XYZ a, XYZ b) => new XYZ(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
@@ -39,7 +37,6 @@ namespace Autodesk.Revit.DB
     {
         public abstract XYZ GetEndPoint(int index);
         public abstract Curve Clone();
-        public double Length => GetEndPoint(0).DistanceTo(GetEndPoint(1));
     }
 
     public class Line : Curve
@@ -76,13 +73,12 @@ namespace Autodesk.Revit.DB
     {
         public Parameter(string name) { Name = name; }
         public string Name { get; }
-        public bool IsReadOnly { get; set; }
         private string _value;
         private double _double;
         public string AsString() => _value;
         public double AsDouble() => _double;
-        public bool Set(string value) { if (IsReadOnly) return false; _value = value; return true; }
-        public bool Set(double value) { if (IsReadOnly) return false; _double = value; return true; }
+        public bool Set(string value) { _value = value; return true; }
+        public bool Set(double value) { _double = value; return true; }
     }
 
     public class Element
@@ -104,7 +100,6 @@ namespace Autodesk.Revit.DB
     public class Document
     {
         private readonly List<Element> _elements = new List<Element>();
-        public string Title { get; set; }
         public Autodesk.Revit.Creation.Document Create => new Autodesk.Revit.Creation.Document(this);
         public T Add<T>(T element) where T : Element
         {

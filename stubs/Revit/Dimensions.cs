@@ -30,7 +30,6 @@ namespace Autodesk.Revit.DB
     {
         public View View { get; internal set; }
         public DimensionType DimensionType { get; internal set; }
-        public ReferenceArray References { get; internal set; }
         public Curve Curve { get; internal set; }
         /// <summary>The distance between the first and last reference points along the dimension line.</summary>
         public double? Value { get; internal set; }
@@ -52,7 +51,7 @@ namespace Autodesk.Revit.Creation
             XYZ first = references.First().GlobalPoint, last = references.Last().GlobalPoint;
             var dimension = _doc.Add(new Dimension
             {
-                View = view, DimensionType = dimensionType, References = references, Curve = line,
+                View = view, DimensionType = dimensionType, Curve = line,
                 Value = Math.Abs((last - first).DotProduct(line.Direction))
             });
             view.ShownIds.Add(dimension.Id);

@@ -25,8 +25,6 @@ namespace QuareTor.Wpf.Extensions.EventsHandlers.WeakAction
             _method = func.Method;
         }
 
-        public bool IsAlive => _staticFunc != null || _target.IsAlive;
-
         public TResult Execute()
         {
             if (_staticFunc != null)

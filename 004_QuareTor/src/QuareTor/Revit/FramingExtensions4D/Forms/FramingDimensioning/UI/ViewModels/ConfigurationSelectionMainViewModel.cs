@@ -1,35 +1,16 @@
-using System.Collections.Generic;
 using QuareTor.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
 using QuareTor.Wpf.Extensions.Base;
 
 namespace QuareTor.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels
 {
     /// <summary>
-    /// Lets the user pick one of the named configurations; OK closes with true once one is picked.
+    /// OK closes the selection window with true.
     /// </summary>
     public class ConfigurationSelectionMainViewModel : ViewModelBaseForDetails
     {
-        private string _selectedConfiguration;
-
-        public ConfigurationSelectionMainViewModel(IEnumerable<string> configurations)
+        public ConfigurationSelectionMainViewModel()
         {
-            Configurations = new List<string>(configurations);
-
-            OkCommand = new RelayCommand(p => CloseView(true), p => SelectedConfiguration != null);
-        }
-
-        public List<string> Configurations { get; }
-
-        public string SelectedConfiguration
-        {
-            get => _selectedConfiguration;
-
-            set
-            {
-                _selectedConfiguration = value;
-                OnPropertyChanged(nameof(SelectedConfiguration));
-                OkCommand.OnCanExecuteChanged();
-            }
+            OkCommand = new RelayCommand(p => CloseView(true), p => true);
         }
 
         public RelayCommand OkCommand { get; }

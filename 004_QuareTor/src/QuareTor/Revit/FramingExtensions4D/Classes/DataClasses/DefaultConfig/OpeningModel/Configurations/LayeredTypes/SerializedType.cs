@@ -1,14 +1,11 @@
+using QuareTor.Common;
+
 namespace QuareTor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes
 {
     /// <summary>
     /// An element type as stored in a configuration.
     /// </summary>
-    public class SerializedType
+    public class SerializedType : CommonTypeInfoBase
     {
-        public string TypeName { get; set; }
-        public string TypeFamilyName { get; set; }
-        public string TypeUID { get; set; }
-        public double Width { get; set; }
-        public double Depth { get; set; }
     }
 }
