@@ -9,7 +9,7 @@ internal static class Program
     private static void Main()
     {
         // A session with one open document, as Revit hands it to a command.
-        var commandData = new ExternalCommandData(new UIApplication(new UIDocument(new Document { Title = "Project1" })));
+        var commandData = new ExternalCommandData(new UIApplication(new UIDocument(new Document())));
         var message = string.Empty;
 
         var result = new FramingConfigurationCommand().Execute(commandData, ref message, new ElementSet());
