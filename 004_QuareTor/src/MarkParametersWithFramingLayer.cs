@@ -1,6 +1,7 @@
 using QuareTor.Revit.FramingExtensions4D.Classes.Mark;
 using QuareTor.Revit.FramingExtensions4D.Classes.Utils;
 using Autodesk.Revit.DB;
+using QuareTor.Revit.FramingExtensions4D.FrameHost;
 
 public class MarkParametersWithFramingLayer : MarkParameters
 {

@@ -1,4 +1,5 @@
 using QuareTor.Revit.FramingExtensions4D.Classes.Services.Search;
+using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;

@@ -1,4 +1,5 @@
 using QuareTor.CommonControls.UI.TreeConfiguration.Classes;
+using QuareTor.Revit.FramingExtensions4D.Classes.CNC;
 using QuareTor.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using QuareTor.Revit.FramingExtensions4D.Classes.Utils;
 

@@ -1,5 +1,6 @@
 using QuareTor.CommonControls.UI.TreeConfiguration.Classes;
 using QuareTor.Revit.FramingExtensions4D.Classes.Utils;
+using QuareTor.Revit.FramingExtensions4D.Classes.CNC;
 using QuareTor.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 
 
