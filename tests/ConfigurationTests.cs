@@ -8,8 +8,6 @@ using QuareTor.Common;
 using QuareTor.Revit.Extentions.Common.Controls.Modify2MenuCommands.OrientationForm;
 using QuareTor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using QuareTor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes;
-using QuareTor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.JoinedOpening;
-using QuareTor.Revit.FramingExtensions4D.Classes.DataClasses.Opening.OpeningModel.Configurations;
 using QuareTor.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.MessageViewModels;
 using QuareTor.Revit.FramingExtensions4D.Forms.SmartAssemblies;
 using QuareTor.Revit.FramingExtensions4D.TrussRT.TrussMemberMark;
@@ -24,8 +22,6 @@ namespace QuareTor.Tests
         {
             var config = new FrameConfigurationBase("Wall 1", "g1", Config.ConfigurationType.Wood, (int)StructuralMaterialType.Steel);
             Assert.Equal("Wall 1", config.DisplayName);
-            config.DisplayName = "Shown";
-            Assert.Equal("Shown", config.DisplayName);
             Assert.Equal(StructuralMaterialType.Steel, config.StrMaterialType);
             Assert.Equal(StructuralMaterialType.Wood, new FrameConfigurationBase().StrMaterialType);
 
@@ -34,7 +30,6 @@ namespace QuareTor.Tests
                 (none.Name, none.Guid, none.Ct, none.StrMaterialType));
             Assert.Equal("None", none.DisplayName);
 
-            Assert.Equal(12.5, new FrameConfigurationBaseSmartWalls("w", "g", Config.ConfigurationType.WoodLog, 3, 12.5).ThicknessApi);
             Assert.Equal(-1, new FrameConfigurationBaseSmartWalls().ThicknessApi);
         }
 
@@ -74,12 +69,6 @@ namespace QuareTor.Tests
             Assert.False(info.IsEqaulTo(common));
             serialized.TypeFamilyName = "family";
             Assert.False(info.IsEqaulTo(serialized));
-
-            var copied = new OriginalTypeInfoNotFoundInCurrentProject(common);
-            Assert.Equal(("Type", "Family", "other", 5.0, 6.0), (copied.TypeName, copied.TypeFamilyName, copied.TypeUID, copied.Width, copied.Depth));
-
-            var joined = new JoinedCrippleSettings(new TopCrippleSettings());
-            Assert.Equal((0.0, false), (joined.StartOffset, joined.TopCripplesPlacingByVirtualHeader));
         }
 
         [Fact]

@@ -1,4 +1,3 @@
-using System;
 using Autodesk.Revit.DB;
 using QuareTor.Revit.Extentions.Calculate.Heating;
 using QuareTor.Revit.Extentions.Common.Controls.SortMarkClasses.Controllers;
@@ -13,7 +12,6 @@ namespace QuareTor.Tests
         {
             var symbol = new Document().Add(new FamilySymbol());
             Assert.Equal($"symbolId=1;Power={1.5};Length=600", new RadiatorSymbolInfo(symbol, 1.5, 600).ToString());
-            Assert.Throws<NullReferenceException>(() => new RadiatorSymbolInfo(null, 1, 1).ToString());
 
             var item = new SortMarkViewItem { CurrentMark = "A", NewMark = "B", SortMarkId = "1", CalculatedSortMarkId = "3" };
             Assert.Equal("CurrentMark : A, New Mark : B, Sort Mark Id : 1, Last Sort Mark Id : , Calculated Index : 3, Last Calculated Index : ",

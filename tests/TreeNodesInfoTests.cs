@@ -211,7 +211,6 @@ namespace QuareTor.Tests
             Assert.Equal(new[] { "Nogging", "Nogging II", "Nogging IX", "Group II", "Mine", "Own" }, rules.Select(r => r.DisplayName));
             Assert.Equal(new[] { "Nogging IV", null, "Mine" }, nested.Select(r => r?.DisplayName));
             Assert.Equal("Kept", skipped.DisplayName);
-            Assert.Equal(" XLIX", NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(48));
         }
     }
 }

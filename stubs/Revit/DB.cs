@@ -64,15 +64,12 @@ namespace Autodesk.Revit.DB
     /// <summary>A reference to an element, at a point of it.</summary>
     public class Reference
     {
-        public Reference(Element element, XYZ point = null) { ElementId = element.Id; GlobalPoint = point; }
-        public ElementId ElementId { get; }
+        public Reference(Element element, XYZ point = null) { GlobalPoint = point; }
         public XYZ GlobalPoint { get; }
     }
 
     public class Parameter
     {
-        public Parameter(string name) { Name = name; }
-        public string Name { get; }
         private string _value;
         private double _double;
         public string AsString() => _value;
@@ -90,7 +87,7 @@ namespace Autodesk.Revit.DB
         public Document Document { get; internal set; }
         public Location Location { get; set; }
         /// <summary>Adds a parameter of that name to the element (the element's family defines it in Revit).</summary>
-        public Parameter AddParameter(string name) => _parameters[name] = new Parameter(name);
+        public Parameter AddParameter(string name) => _parameters[name] = new Parameter();
         public Parameter LookupParameter(string name) => _parameters.TryGetValue(name, out var p) ? p : null;
     }
 

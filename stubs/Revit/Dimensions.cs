@@ -20,7 +20,6 @@ namespace Autodesk.Revit.DB
     public class ReferenceArray : IEnumerable<Reference>
     {
         private readonly List<Reference> _references = new List<Reference>();
-        public int Size => _references.Count;
         public void Append(Reference reference) => _references.Add(reference);
         public IEnumerator<Reference> GetEnumerator() => _references.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
