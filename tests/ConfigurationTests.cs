@@ -117,6 +117,9 @@ namespace QuareTor.Tests
             var copy = settings.GetCopy();
             Assert.NotSame(settings, copy);
             Assert.True(copy.Vertical && copy.PutDimensionOnStraigthBarOutsideHostFaces && copy.IncludeHostElementFaces);
+            copy.Vertical = false;
+            Assert.False(copy.PutDimensionOnStraigthBarEnabled || copy.IncludeHostElementFaces);
+            Assert.True(settings.PutDimensionOnStraigthBarEnabled && settings.IncludeHostElementFaces);
 
             settings.Horizontal = true;
             settings.Vertical = false;

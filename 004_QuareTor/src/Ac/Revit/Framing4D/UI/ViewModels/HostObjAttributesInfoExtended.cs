@@ -1,6 +1,7 @@
 using Autodesk.Revit.DB;
 using QuareTor.Revit.FramingExtensions4D.FrameHost.HostObjAttributes;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Interop;
 using System.Windows.Media.Imaging;
@@ -10,6 +11,9 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
 {
     public class HostObjAttributesInfoExtended : HostObjAttributesInfoBase
     {
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(System.IntPtr hObject);
+
         [XmlIgnore]
         public BitmapSource PreviewImage { get; set; }
         public HostObjAttributesInfoExtended()
@@ -54,9 +58,20 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
             Bitmap prevBitmap = frameHostType.GetPreviewImage(new System.Drawing.Size(256, 256));
             if (prevBitmap != null)
             {
-                // A 256 by 256 preview is scaled down to a 32 by 32 icon. The HBITMAP from
-                // GetHbitmap is never released here.
-                PreviewImage = Imaging.CreateBitmapSourceFromHBitmap(prevBitmap.GetHbitmap(), System.IntPtr.Zero, System.Windows.Int32Rect.Empty, BitmapSizeOptions.FromWidthAndHeight(32, 32));
+                // A 256 by 256 preview is scaled down to a 32 by 32 icon. The image copies the
+                // pixels, so the HBITMAP and the bitmap are released once it is made.
+                using (prevBitmap)
+                {
+                    System.IntPtr hBitmap = prevBitmap.GetHbitmap();
+                    try
+                    {
+                        PreviewImage = Imaging.CreateBitmapSourceFromHBitmap(hBitmap, System.IntPtr.Zero, System.Windows.Int32Rect.Empty, BitmapSizeOptions.FromWidthAndHeight(32, 32));
+                    }
+                    finally
+                    {
+                        DeleteObject(hBitmap);
+                    }
+                }
             }
         }
     }

@@ -87,8 +87,15 @@ namespace QuareTor.Revit.FramingExtensions4D.Forms.SmartAssemblies
 
         /// <summary>
         /// MemberwiseClone makes a shallow copy, so reference-type members are shared with the
-        /// original.
+        /// original; the copy's own handler replaces the original's, so its flags follow its own
+        /// directions.
         /// </summary>
-        public RebarsStraightBarDimensioningSettings GetCopy() => (RebarsStraightBarDimensioningSettings)MemberwiseClone();
+        public RebarsStraightBarDimensioningSettings GetCopy()
+        {
+            var copy = (RebarsStraightBarDimensioningSettings)MemberwiseClone();
+            copy.PropertyChanged -= PropertyChangedEventHandler;
+            copy.PropertyChanged += copy.PropertyChangedEventHandler;
+            return copy;
+        }
     }
 }
