@@ -653,8 +653,8 @@ namespace QuareTor.Utilities.AppDomainUtils
 
 
         /// <summary>
-        /// The catchExceptions argument is not read; every failure, including a bad file, returns
-        /// null.
+        /// A missing file returns null; with catchExceptions, so does any failure, including a bad
+        /// file, and without it the failure is thrown.
         /// </summary>
         public static object DeserializeXml(
           Type oSerializationClass,
@@ -668,7 +668,7 @@ namespace QuareTor.Utilities.AppDomainUtils
                     ? (object)null
                     : Serializer.DeserializeXml(oSerializationClass, fileName, false);
             }
-            catch (Exception ex)
+            catch (Exception ex) when (catchExceptions)
             {
                 return (object)null;
             }
@@ -699,8 +699,8 @@ namespace QuareTor.Utilities.AppDomainUtils
 
         /// <summary>
         /// Copy then delete rather than a move; the target is deleted first so the copy cannot fail
-        /// on an existing file. All errors are swallowed, so a failure can leave both files or
-        /// neither changed.
+        /// on an existing file. Errors are thrown to the caller, so a failed rename is not taken
+        /// for a done one.
         /// </summary>
         public static void RenameFile(string pathOld, string pathNew)
         {
@@ -713,6 +713,7 @@ namespace QuareTor.Utilities.AppDomainUtils
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 

@@ -264,9 +264,8 @@ namespace QuareTor.Utilities.AppDomainUtils
             try
             {
                 var helpUrl = GetHelpUrl();
-                // Never null here, because GetValue falls back to an empty string, so an empty URL
-                // is still passed to the launcher.
-                if (helpUrl != null)
+                // GetValue falls back to an empty string, so an unset address opens nothing.
+                if (!string.IsNullOrEmpty(helpUrl))
                 {
                     HttpLinkLauncher.OpenLink(helpUrl);
                 }
