@@ -39,7 +39,7 @@ namespace QuareTor.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
             
             if (item != null)
             {
-               ElementMeasurerGeneric em = null;
+               ElementMeasurerGeneric em;
                // A null view picks the constructor without a view provider; the same null view is
                // still passed on to MeasureElement.
                if (_view != null)
@@ -59,7 +59,7 @@ namespace QuareTor.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
              
             }
 
- return ds;
+            return ds;
         }
     }
 }
