@@ -213,7 +213,7 @@ namespace QuareTor.Utilities.AppDomainUtils
                         {
                             File.Delete(filePath);
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                             int retryIndex = 1;
                             do
@@ -299,7 +299,7 @@ namespace QuareTor.Utilities.AppDomainUtils
                         {
                             File.Delete(filePath);
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                             int retryIndex = 1;
                             do
@@ -397,7 +397,7 @@ namespace QuareTor.Utilities.AppDomainUtils
                         {
                             File.Delete(filePath);
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                             int retryIndex = 1;
                             do
@@ -476,8 +476,7 @@ namespace QuareTor.Utilities.AppDomainUtils
         public static object DeserializeXml(System.Type oSerializationClass, string sFileName)
         {
             string fileName = ApplicationData.GetFileName(sFileName, false);
-            // The cast to object keeps both branches of the conditional the same type.
-            return File.Exists(fileName) ? Serializer.DeserializeXml(oSerializationClass, fileName, false) : (object)null;
+            return File.Exists(fileName) ? Serializer.DeserializeXml(oSerializationClass, fileName, false) : null;
         }
 
         /// <summary>
@@ -497,7 +496,7 @@ namespace QuareTor.Utilities.AppDomainUtils
             string folder = Path.Combine(specialFolder, relativeFolder);
             
             var fullPath = GetFullPath(folder, sFileName, ApplicationData.FileExistsAction.None);
-            return File.Exists(fullPath) ? Serializer.DeserializeXml(oSerializationClass, fullPath, false) : (object)null;
+            return File.Exists(fullPath) ? Serializer.DeserializeXml(oSerializationClass, fullPath, false) : null;
         }
 
 
@@ -543,7 +542,7 @@ namespace QuareTor.Utilities.AppDomainUtils
                         {
                             File.Delete(filePath);
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                             int retryIndex = 1;
                             do
@@ -587,11 +586,11 @@ namespace QuareTor.Utilities.AppDomainUtils
                     }
                     File.Delete(path);
                 }
-                catch (UnauthorizedAccessException ex)
+                catch (UnauthorizedAccessException)
                 {
                     return false;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     return false;
                 }
@@ -608,11 +607,11 @@ namespace QuareTor.Utilities.AppDomainUtils
                     }
                     File.Delete(path);
                 }
-                catch (UnauthorizedAccessException ex)
+                catch (UnauthorizedAccessException)
                 {
                     return false;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     return false;
                 }
@@ -637,11 +636,11 @@ namespace QuareTor.Utilities.AppDomainUtils
                     }
                     File.Delete(path);
                 }
-                catch (UnauthorizedAccessException ex)
+                catch (UnauthorizedAccessException)
                 {
                     return false;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     return false;
                 }
@@ -665,12 +664,12 @@ namespace QuareTor.Utilities.AppDomainUtils
             {
                 string fileName = ApplicationData.GetFileName(sFileName, false);
                 return !File.Exists(fileName)
-                    ? (object)null
+                    ? null
                     : Serializer.DeserializeXml(oSerializationClass, fileName, false);
             }
-            catch (Exception ex) when (catchExceptions)
+            catch (Exception) when (catchExceptions)
             {
-                return (object)null;
+                return null;
             }
         }
 
@@ -686,7 +685,7 @@ namespace QuareTor.Utilities.AppDomainUtils
 
             return File.Exists(fullPath)
                 ? Serializer.DeserializeXml(oSerializationClass, fullPath, false, useCanDeserializeToCheck)
-                : (object)null;
+                : null;
         }
 
 
@@ -704,17 +703,10 @@ namespace QuareTor.Utilities.AppDomainUtils
         /// </summary>
         public static void RenameFile(string pathOld, string pathNew)
         {
-            try
-            {
-                string oldFileName = ApplicationData.GetFileName(pathOld, false);
-                string newFileName = ApplicationData.GetFileName(pathNew, true);
-                File.Copy(oldFileName, newFileName);
-                File.Delete(oldFileName);
-            }
-            catch (Exception ex)
-            {
-                throw;
-            }
+            string oldFileName = ApplicationData.GetFileName(pathOld, false);
+            string newFileName = ApplicationData.GetFileName(pathNew, true);
+            File.Copy(oldFileName, newFileName);
+            File.Delete(oldFileName);
         }
 
         public static void SerializeXmlWithPath(object oSerializationObject, string fullPath)
@@ -776,7 +768,7 @@ namespace QuareTor.Utilities.AppDomainUtils
             {
                 File.Delete(fullPath);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
@@ -886,7 +878,7 @@ namespace QuareTor.Utilities.AppDomainUtils
                     application.ControlledApplication.SetLibraryPaths(libs);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
             

@@ -17,7 +17,7 @@ namespace QuareTor.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE52.LibraryPathFull", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE52.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -35,7 +35,7 @@ namespace QuareTor.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE52.LibraryPath", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE52.LibraryPath", "");
         }
 
 
@@ -58,7 +58,7 @@ namespace QuareTor.Utilities.AppDomainUtils
         {
             try
             {
-                return ConfigAppDomain.GetValue("QuareTor.Domain.LibraryPath", "").ToString();
+                return ConfigAppDomain.GetValue("QuareTor.Domain.LibraryPath", "");
             }
             catch
             {
@@ -72,7 +72,7 @@ namespace QuareTor.Utilities.AppDomainUtils
         {
             try
             {
-                return ConfigAppDomain.GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return ConfigAppDomain.GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -177,7 +177,7 @@ namespace QuareTor.Utilities.AppDomainUtils
                 SetValue("PelreLiaRevitBidExtentionsE52.ActiveFunction", "");
 
             }
-            catch (Exception e)
+            catch (Exception)
             {
             }
         }
@@ -210,7 +210,7 @@ namespace QuareTor.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE52.ComponentDisplayName", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE52.ComponentDisplayName", "");
         }
 
 
@@ -221,13 +221,13 @@ namespace QuareTor.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE52.ActiveFunction", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE52.ActiveFunction", "");
         }
 
 
         public static string GetComponentName()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE52.ComponentName", "tools4revit").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE52.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -241,7 +241,7 @@ namespace QuareTor.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE52.DisplayVersion", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE52.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -255,7 +255,7 @@ namespace QuareTor.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE52.ProgramDataForlder", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsE52.ProgramDataForlder", "");
         }
 
 
@@ -270,7 +270,7 @@ namespace QuareTor.Utilities.AppDomainUtils
                     HttpLinkLauncher.OpenLink(helpUrl);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
@@ -348,8 +348,7 @@ namespace QuareTor.Utilities.AppDomainUtils
 
         public static string GetDesiredLanguage(string defaultValue = "en")
         {
-            string language = ConfigAppDomain.GetValue(ConfigAppDomain.DesiredLanguageDomainKey, defaultValue);
-            return language;
+            return ConfigAppDomain.GetValue(ConfigAppDomain.DesiredLanguageDomainKey, defaultValue);
         }
 
         public static string GetDockVendorDomainValue(string defaultValue)
