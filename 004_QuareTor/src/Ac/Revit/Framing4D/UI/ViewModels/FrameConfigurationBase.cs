@@ -70,11 +70,7 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
             this.Ct = configurationType;
             // An int cast to an enum does not throw, so unknown numbers are kept as is rather than
             // reset to Wood.
-            try
-            {
-                this.StrMaterialType = (StructuralMaterialType)structuralMaterialType;
-            }
-            catch { }
+            this.StrMaterialType = (StructuralMaterialType)structuralMaterialType;
             this._displayName = displayName;
             
         }

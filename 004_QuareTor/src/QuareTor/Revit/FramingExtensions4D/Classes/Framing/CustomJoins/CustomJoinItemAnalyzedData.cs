@@ -18,16 +18,10 @@ namespace QuareTor.Revit.FramingExtensions4D.Classes.Framing.CustomJoins
 
 		public bool ContainsPoint(XYZ point)
 		{
-			// The double negation cancels out, so this is true when the point matches start,
-			// middle or end.
-			return !
-			(!
-			(PointUtils.IsTwoPointsEqual(StartPoint, point)
-			||
-			PointUtils.IsTwoPointsEqual(MidPoint, point)
-			||
-			PointUtils.IsTwoPointsEqual(EndPoint, point)))
-			   ;
+			// True when the point matches start, middle or end.
+			return PointUtils.IsTwoPointsEqual(StartPoint, point)
+				|| PointUtils.IsTwoPointsEqual(MidPoint, point)
+				|| PointUtils.IsTwoPointsEqual(EndPoint, point);
 		}
 	}
 
