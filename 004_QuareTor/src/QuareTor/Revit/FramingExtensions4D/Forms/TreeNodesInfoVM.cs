@@ -124,9 +124,9 @@ namespace QuareTor.Revit.FramingExtensions4D.Forms
                 // The enum name is used as a folder name. For example, FloorFrame gives
                 // "...\Tree\FloorFrame\Noging.png", so the resource folders must keep the exact
                 // enum member names.
-                string ftS = ft.ToString();
-                this._nogging.ResourceImage = "pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + ftS + "\\Noging.png";
-                this._nogging2.ResourceImage = "pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + ftS + "\\ContinuousNoging.png";
+                string hostFolder = ft.ToString();
+                this._nogging.ResourceImage = "pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostFolder + "\\Noging.png";
+                this._nogging2.ResourceImage = "pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostFolder + "\\ContinuousNoging.png";
             }
         }
         /// <summary>
@@ -204,21 +204,20 @@ namespace QuareTor.Revit.FramingExtensions4D.Forms
             // Each preview key gets the host prefix once. For example, WallFraming's
             // "OpeningFrame" becomes "FloorOpeningFrame". Running this block on an already
             // prefixed tree would double the prefix.
-            var gr = "Floor";
-            tree.WallFraming.PreviewResourceImage = gr + tree.WallFraming.PreviewResourceImage;
-            tree.WindowFraming.PreviewResourceImage = gr + tree.WindowFraming.PreviewResourceImage;
-            tree.DoorFraming.PreviewResourceImage = gr + tree.DoorFraming.PreviewResourceImage;
-            tree.OpeningFraming.PreviewResourceImage = gr + tree.OpeningFraming.PreviewResourceImage;
-            tree.LConnection.PreviewResourceImage = gr + tree.LConnection.PreviewResourceImage;
-            tree.TConnection.PreviewResourceImage = gr + tree.TConnection.PreviewResourceImage;
-            tree.FConnection.PreviewResourceImage = gr + tree.FConnection.PreviewResourceImage;
-            tree.VConnection.PreviewResourceImage = gr + tree.VConnection.PreviewResourceImage;
-            tree.Ridge.PreviewResourceImage = gr + tree.Ridge.PreviewResourceImage;
-            tree.Nogging.PreviewResourceImage = gr + tree.Nogging.PreviewResourceImage;
-            tree.Nogging2.PreviewResourceImage = gr + tree.Nogging2.PreviewResourceImage;
-            tree.VerticalNogging.PreviewResourceImage = gr + tree.VerticalNogging.PreviewResourceImage;
+            var hostPrefix = "Floor";
+            tree.WallFraming.PreviewResourceImage = hostPrefix + tree.WallFraming.PreviewResourceImage;
+            tree.WindowFraming.PreviewResourceImage = hostPrefix + tree.WindowFraming.PreviewResourceImage;
+            tree.DoorFraming.PreviewResourceImage = hostPrefix + tree.DoorFraming.PreviewResourceImage;
+            tree.OpeningFraming.PreviewResourceImage = hostPrefix + tree.OpeningFraming.PreviewResourceImage;
+            tree.LConnection.PreviewResourceImage = hostPrefix + tree.LConnection.PreviewResourceImage;
+            tree.TConnection.PreviewResourceImage = hostPrefix + tree.TConnection.PreviewResourceImage;
+            tree.FConnection.PreviewResourceImage = hostPrefix + tree.FConnection.PreviewResourceImage;
+            tree.VConnection.PreviewResourceImage = hostPrefix + tree.VConnection.PreviewResourceImage;
+            tree.Ridge.PreviewResourceImage = hostPrefix + tree.Ridge.PreviewResourceImage;
+            tree.Nogging.PreviewResourceImage = hostPrefix + tree.Nogging.PreviewResourceImage;
+            tree.Nogging2.PreviewResourceImage = hostPrefix + tree.Nogging2.PreviewResourceImage;
+            tree.VerticalNogging.PreviewResourceImage = hostPrefix + tree.VerticalNogging.PreviewResourceImage;
             // Brace keeps its unprefixed key "Bracing".
-            tree.Brace.PreviewResourceImage = tree.Brace.PreviewResourceImage;
 
 
             return tree;
@@ -274,21 +273,20 @@ namespace QuareTor.Revit.FramingExtensions4D.Forms
             tree.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor", "");
             // For example, DoorFraming's "DoorFraming" becomes "RoofDoorFraming". This prefix must
             // be applied exactly once per tree.
-            var gr = "Roof";
-            tree.WallFraming.PreviewResourceImage = gr + tree.WallFraming.PreviewResourceImage;
-            tree.WindowFraming.PreviewResourceImage = gr + tree.WindowFraming.PreviewResourceImage;
-            tree.DoorFraming.PreviewResourceImage = gr + tree.DoorFraming.PreviewResourceImage;
-            tree.OpeningFraming.PreviewResourceImage = gr + tree.OpeningFraming.PreviewResourceImage;
-            tree.LConnection.PreviewResourceImage = gr + tree.LConnection.PreviewResourceImage;
-            tree.TConnection.PreviewResourceImage = gr + tree.TConnection.PreviewResourceImage;
-            tree.FConnection.PreviewResourceImage = gr + tree.FConnection.PreviewResourceImage;
-            tree.VConnection.PreviewResourceImage = gr + tree.VConnection.PreviewResourceImage;
-            tree.Ridge.PreviewResourceImage = gr + tree.Ridge.PreviewResourceImage;
-            tree.Nogging.PreviewResourceImage = gr + tree.Nogging.PreviewResourceImage;
-            tree.Nogging2.PreviewResourceImage = gr + tree.Nogging2.PreviewResourceImage;
-            tree.VerticalNogging.PreviewResourceImage = gr + tree.VerticalNogging.PreviewResourceImage;
+            var hostPrefix = "Roof";
+            tree.WallFraming.PreviewResourceImage = hostPrefix + tree.WallFraming.PreviewResourceImage;
+            tree.WindowFraming.PreviewResourceImage = hostPrefix + tree.WindowFraming.PreviewResourceImage;
+            tree.DoorFraming.PreviewResourceImage = hostPrefix + tree.DoorFraming.PreviewResourceImage;
+            tree.OpeningFraming.PreviewResourceImage = hostPrefix + tree.OpeningFraming.PreviewResourceImage;
+            tree.LConnection.PreviewResourceImage = hostPrefix + tree.LConnection.PreviewResourceImage;
+            tree.TConnection.PreviewResourceImage = hostPrefix + tree.TConnection.PreviewResourceImage;
+            tree.FConnection.PreviewResourceImage = hostPrefix + tree.FConnection.PreviewResourceImage;
+            tree.VConnection.PreviewResourceImage = hostPrefix + tree.VConnection.PreviewResourceImage;
+            tree.Ridge.PreviewResourceImage = hostPrefix + tree.Ridge.PreviewResourceImage;
+            tree.Nogging.PreviewResourceImage = hostPrefix + tree.Nogging.PreviewResourceImage;
+            tree.Nogging2.PreviewResourceImage = hostPrefix + tree.Nogging2.PreviewResourceImage;
+            tree.VerticalNogging.PreviewResourceImage = hostPrefix + tree.VerticalNogging.PreviewResourceImage;
             // Brace keeps its unprefixed key "Bracing".
-            tree.Brace.PreviewResourceImage = tree.Brace.PreviewResourceImage;
 
 
             return tree;
@@ -446,37 +444,37 @@ namespace QuareTor.Revit.FramingExtensions4D.Forms
             {
                 // Any non-wall host other than roof uses the Floor folders. For example, a roof
                 // gives "...\Tree\Roof_Flooring\Common_Settings.png".
-                var gr = "Floor";
+                var hostPrefix = "Floor";
                 if (ft == FrameHostType.RoofFrame)
                 {
-                    gr = "Roof";
+                    hostPrefix = "Roof";
                 }
 
-                tree.CommonSettings.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Flooring\Common_Settings.png";
+                tree.CommonSettings.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Flooring\Common_Settings.png";
                 tree.CommonSettings.PreviewResourceImage = @"FlooringWallFrame";
 
-                tree.WallFraming.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Flooring\Wall_Framing.png";
-                tree.WindowFraming.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Flooring\Window_Framing.png";
+                tree.WallFraming.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Flooring\Wall_Framing.png";
+                tree.WindowFraming.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Flooring\Window_Framing.png";
                 tree.WindowFraming.PreviewResourceImage = @"LogOpeningFrame";
-                tree.DoorFraming.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Flooring\Door_Framing.png";
+                tree.DoorFraming.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Flooring\Door_Framing.png";
                 tree.DoorFraming.PreviewResourceImage = @"LogOpeningFrame";
-                tree.OpeningFraming.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Flooring\Opening_Framing.png";
+                tree.OpeningFraming.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Flooring\Opening_Framing.png";
                 tree.OpeningFraming.PreviewResourceImage = @"LogOpeningFrame";
-                tree.LConnection.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Flooring\L_Connections.png";
-                tree.TConnection.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Flooring\T_Connections.png";
-                tree.FConnection.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Flooring\Free_End_Connection.png";
-                tree.VConnection.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Flooring\V_Connections.png";
-                tree.Ridge.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Flooring\Ridge.png";
+                tree.LConnection.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Flooring\L_Connections.png";
+                tree.TConnection.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Flooring\T_Connections.png";
+                tree.FConnection.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Flooring\Free_End_Connection.png";
+                tree.VConnection.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Flooring\V_Connections.png";
+                tree.Ridge.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Flooring\Ridge.png";
                 tree.Nogging.PreviewResourceImage = @"LogOpeningFrame";
                 // Both nogging nodes reuse the common-settings flooring icon.
-                tree.Nogging.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Flooring\Common_Settings.png";
+                tree.Nogging.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Flooring\Common_Settings.png";
                 tree.Nogging2.PreviewResourceImage = @"LogOpeningFrame";
-                tree.Nogging2.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Flooring\Common_Settings.png";
+                tree.Nogging2.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Flooring\Common_Settings.png";
                 tree.VerticalNogging.PreviewResourceImage = @"LogOpeningFrame";
-                tree.VerticalNogging.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Flooring\FLFlooring.png";
+                tree.VerticalNogging.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Flooring\FLFlooring.png";
                 // This caption is a fixed literal, not a localized string.
                 tree.Nogging2.DisplayName = "Flooring";
-                tree.Brace.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Flooring\Bracing.png";
+                tree.Brace.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Flooring\Bracing.png";
                 tree.CommonSettings.PreviewResourceImage = @"FlooringWallFrame";
 
                 tree.WallFraming.IsVisible = true;
@@ -497,9 +495,9 @@ namespace QuareTor.Revit.FramingExtensions4D.Forms
                 tree.Nogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionTransverseFlooring", "");
                 // These three icons come from the plain host frame folders
                 // ("FloorFrame"/"RoofFrame"), not the flooring folders.
-                tree.VerAdditionalElements.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"Frame\AddVer.png";
-                tree.HorAdditionalElements.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"Frame\AddHor.png";
-                tree.CutOpenings.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"Frame\CutOpenings.png";
+                tree.VerAdditionalElements.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"Frame\AddVer.png";
+                tree.HorAdditionalElements.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"Frame\AddHor.png";
+                tree.CutOpenings.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"Frame\CutOpenings.png";
             }
             else
             {
@@ -595,27 +593,27 @@ namespace QuareTor.Revit.FramingExtensions4D.Forms
             {
                 // As in GetSidingInfo, any non-wall host other than roof uses the Floor folders,
                 // for example "...\Tree\Floor_Batten\Noging.png".
-                var gr = "Floor";
+                var hostPrefix = "Floor";
                 if (ft == FrameHostType.RoofFrame)
                 {
-                    gr = "Roof";
+                    hostPrefix = "Roof";
                 }
-                tree.CommonSettings.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Batten\Common_Settings.png";
-                tree.WallFraming.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Batten\Wall_Framing.png";
-                tree.WindowFraming.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Batten\Window_Framing.png";
-                tree.DoorFraming.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Batten\Door_Framing.png";
-                tree.OpeningFraming.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Batten\Opening_Framing.png";
-                tree.LConnection.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Batten\L_Connections.png";
-                tree.TConnection.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Batten\T_Connections.png";
-                tree.FConnection.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Batten\Free_End_Connection.png";
-                tree.VConnection.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Batten\V_Connections.png";
-                tree.Ridge.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Batten\Ridge.png";
-                tree.Nogging.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Batten\Noging.png";
-                tree.Nogging2.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Batten\Noging.png";
+                tree.CommonSettings.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Batten\Common_Settings.png";
+                tree.WallFraming.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Batten\Wall_Framing.png";
+                tree.WindowFraming.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Batten\Window_Framing.png";
+                tree.DoorFraming.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Batten\Door_Framing.png";
+                tree.OpeningFraming.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Batten\Opening_Framing.png";
+                tree.LConnection.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Batten\L_Connections.png";
+                tree.TConnection.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Batten\T_Connections.png";
+                tree.FConnection.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Batten\Free_End_Connection.png";
+                tree.VConnection.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Batten\V_Connections.png";
+                tree.Ridge.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Batten\Ridge.png";
+                tree.Nogging.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Batten\Noging.png";
+                tree.Nogging2.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Batten\Noging.png";
                 // The vertical nogging icon comes from the plain host frame folder, not the batten
                 // folder.
-                tree.VerticalNogging.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"Frame\ContinuousNoging.png";
-                tree.Brace.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + gr + @"_Batten\Bracing.png";
+                tree.VerticalNogging.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"Frame\ContinuousNoging.png";
+                tree.Brace.ResourceImage = @"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostPrefix + @"_Batten\Bracing.png";
                 tree.CommonSettings.PreviewResourceImage = @"BattenWallFrame";
                 tree.Nogging.DisplayName = @"Batten";
                 tree.LConnection.PreviewResourceImage = "BattenFreeEnd";
@@ -895,8 +893,8 @@ namespace QuareTor.Revit.FramingExtensions4D.Forms
 
                 switch (tag)
                 {
-                    case ("OpeningFraming"):
-                    case ("WindowFraming"):
+                    case "OpeningFraming":
+                    case "WindowFraming":
                         {
                             // Stud types not listed fall back to the node's stored preview key,
                             // which may already carry its own prefix.
@@ -924,7 +922,7 @@ namespace QuareTor.Revit.FramingExtensions4D.Forms
                             }
                             return this.WindowFraming.PreviewResourceImage;
                         }
-                    case ("DoorFraming"):
+                    case "DoorFraming":
                         {
                             switch (studType)
                             {
@@ -958,9 +956,9 @@ namespace QuareTor.Revit.FramingExtensions4D.Forms
                                         // variant. Any other tag gets the plain bottom-plate key.
                                         switch (tag)
                                         {
-                                            case ("Bottom_Plate_Cut"):
+                                            case "Bottom_Plate_Cut":
                                                 return res + "WallFraming_Bottom_Plate_Cut";
-                                            case ("Bottom_Plate__Not_Cut"):
+                                            case "Bottom_Plate__Not_Cut":
                                                 return res + "WallFraming_Bottom_Plate__Not_Cut";
                                             default:
                                                 return res + "WallFraming_Bottom_Plate";
@@ -1000,89 +998,87 @@ namespace QuareTor.Revit.FramingExtensions4D.Forms
             try
             {
                 if (treeTabs != null)
-                    foreach (var i in treeTabs)
+                    foreach (var treeTab in treeTabs)
                     {
                         try
                         {
                             // These tree tabs keep their existing rule tab names. Only tabs with a
                             // rule provider are processed.
-                            if (i?.RuleParamProvider != null && i.TAG != "DetailsOnHorElements" && i.TAG != "VerHoleElements" && i.TAG != "DetailsOnStud" && i.TAG != "AdditionalDetails" && i.TAG != "HorAdditionalElements")
-                                foreach (var j in i.RuleParamProvider)
+                            if (treeTab?.RuleParamProvider != null && treeTab.TAG != "DetailsOnHorElements" && treeTab.TAG != "VerHoleElements" && treeTab.TAG != "DetailsOnStud" && treeTab.TAG != "AdditionalDetails" && treeTab.TAG != "HorAdditionalElements")
+                                foreach (var ruleTab in treeTab.RuleParamProvider)
                                 {
                                     // A rule tab tagged CustomDisplayName keeps its name, and its
                                     // nested tabs are not renamed either.
-                                    if (!(j.TAG == "CustomDisplayName"))
+                                    if (ruleTab.TAG != "CustomDisplayName")
                                     {
                                         // These tabs keep their own names, but if they are double
                                         // tabs their nested tabs below are still renamed.
-                                        if (j.TAG != "CustomHeaderSill" && j.TAG != "JoinedOpeningBottomTrimmer" && j.TAG != "JoinedTrimmerCustomType")
+                                        if (ruleTab.TAG != "CustomHeaderSill" && ruleTab.TAG != "JoinedOpeningBottomTrimmer" && ruleTab.TAG != "JoinedTrimmerCustomType")
                                         {
-                                            var tabName = GetTabName(Ct, j.TAG, j.GroupName, j.StudsType, mt);
-                                            switch (j)
+                                            var tabName = GetTabName(Ct, ruleTab.TAG, ruleTab.GroupName, ruleTab.StudsType, mt);
+                                            switch (ruleTab)
                                             {
-                                                case NoggingInfoVM ninfo:
+                                                case NoggingInfoVM noggingInfo:
                                                     {
                                                         // The nogging index is appended as a Roman numeral.
                                                         // Judging by the method name, the first index gets
                                                         // no suffix, so the first tab keeps the bare name.
-                                                        j.DisplayName = $"{tabName}{NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(ninfo.Index)}";
+                                                        ruleTab.DisplayName = $"{tabName}{NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfo.Index)}";
                                                         break;
                                                     }
-                                                case NoggingBlockVm nninfo:
+                                                case NoggingBlockVm noggingBlock:
                                                     {
-                                                        j.DisplayName = $"{tabName}{nninfo.GetIndexString()}";
+                                                        ruleTab.DisplayName = $"{tabName}{noggingBlock.GetIndexString()}";
                                                         break;
                                                     }
                                                 default:
-                                                    j.DisplayName = tabName;
+                                                    ruleTab.DisplayName = tabName;
                                                     break;
                                             }
                                         }
                                         // Double tabs hold a second level of rule tabs inside
                                         // their parameter values. Only values that are this exact
                                         // collection type are walked.
-                                        if (j is DoubleTabOpeningRuleParameterProviderBase doubleTab)
+                                        if (ruleTab is DoubleTabOpeningRuleParameterProviderBase doubleTab)
                                         {
+                                            try
                                             {
-                                                try
+                                                foreach (var ruleParameter in doubleTab.RuleParameters)
                                                 {
-                                                    foreach (var k in doubleTab.RuleParameters)
+                                                    var ruleParams = ruleParameter.ValueObject as ObservableCollectionEx<IRuleParameterExtendedProvider>;
+                                                    if (ruleParams != null)
                                                     {
-                                                        var ruleParams = k.ValueObject as ObservableCollectionEx<IRuleParameterExtendedProvider>;
-                                                        if (ruleParams != null)
+                                                        foreach (var nestedTab in ruleParams)
                                                         {
-                                                            foreach (var l in ruleParams)
+                                                            // The nested level skips only the custom header/sill
+                                                            // and custom display name tabs. Null entries are
+                                                            // skipped as well.
+                                                            if (nestedTab != null && nestedTab.TAG != "CustomHeaderSill" && nestedTab.TAG != "CustomDisplayName")
                                                             {
-                                                                // The nested level skips only the custom header/sill
-                                                                // and custom display name tabs. Null entries are
-                                                                // skipped as well.
-                                                                if (l != null && l.TAG != "CustomHeaderSill" && l.TAG != "CustomDisplayName")
+                                                                var nestedTabName = GetTabName(Ct, nestedTab.TAG, nestedTab.GroupName, nestedTab.StudsType, mt);
+                                                                switch (nestedTab)
                                                                 {
-                                                                    var tabName1 = GetTabName(Ct, l.TAG, l.GroupName, l.StudsType, mt);
-                                                                    switch (l)
-                                                                    {
-                                                                        case NoggingInfoVM ninfo:
-                                                                            {
-                                                                                l.DisplayName = $"{tabName1}{NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(ninfo.Index)}";
-                                                                                break;
-                                                                            }
-                                                                        case NoggingBlockVm nninfo:
-                                                                            {
-                                                                                l.DisplayName = $"{tabName1}{nninfo.GetIndexString()}";
-                                                                                break;
-                                                                            }
-                                                                        default:
-                                                                            l.DisplayName = tabName1;
+                                                                    case NoggingInfoVM noggingInfo:
+                                                                        {
+                                                                            nestedTab.DisplayName = $"{nestedTabName}{NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfo.Index)}";
                                                                             break;
-                                                                    }
+                                                                        }
+                                                                    case NoggingBlockVm noggingBlock:
+                                                                        {
+                                                                            nestedTab.DisplayName = $"{nestedTabName}{noggingBlock.GetIndexString()}";
+                                                                            break;
+                                                                        }
+                                                                    default:
+                                                                        nestedTab.DisplayName = nestedTabName;
+                                                                        break;
                                                                 }
                                                             }
                                                         }
                                                     }
                                                 }
-                                                catch
-                                                {
-                                                }
+                                            }
+                                            catch
+                                            {
                                             }
                                         }
                                     }
