@@ -9,42 +9,42 @@ public static class TreeConfigWindowHelper
     /// </summary>
     public static void SetTemplateDictionaries(QuareTor.CommonControls.UI.TreeConfiguration.TreeConfigMainWindow window)
     {
-        var control2 = new ResourceDictionary()
+        var comboBox = new ResourceDictionary()
         {
             Source = new Uri(@"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Dictionaries\ComboBox.xaml", UriKind.RelativeOrAbsolute)
         };
 
-        var control4 = new ResourceDictionary()
+        var headerTemplates = new ResourceDictionary()
         {
             Source = new Uri(@"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\Dictionaries\HeaderTemplates.xaml", UriKind.RelativeOrAbsolute)
         };
 
-        var control5 = new ResourceDictionary()
+        var smartAssembliesTemplates = new ResourceDictionary()
         {
             Source = new Uri(@"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\SmartAssemblies\Templates.xaml", UriKind.RelativeOrAbsolute)
         };
 
-        var control51 = new ResourceDictionary()
+        var smartAssembliesConfigTemplates = new ResourceDictionary()
         {
             Source = new Uri(@"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\SmartAssemblies\ConfigTemplates.xaml", UriKind.RelativeOrAbsolute)
         };
 
-        var control6 = new ResourceDictionary()
+        var partConfigurationTabTemplates = new ResourceDictionary()
         {
             Source = new Uri(@"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\PartConfiguration\View\TabTemplates.xaml", UriKind.RelativeOrAbsolute)
         };
 
-        var control7 = new ResourceDictionary()
+        var customJoinTabTemplates = new ResourceDictionary()
         {
             Source = new Uri(@"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Classes\Joins\CustomFramingJoins\ViewModel\CustomJoinVmTabTemplates.xaml", UriKind.RelativeOrAbsolute)
         };
 
-        var control8 = new ResourceDictionary()
+        var hipValleyTabTemplates = new ResourceDictionary()
         {
             Source = new Uri(@"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Classes\Roof\HipValley\HipValleyConfigVmTabTemplates.xaml", UriKind.RelativeOrAbsolute)
         };
 
-        var control9 = new ResourceDictionary()
+        var dimensioningTabTemplates = new ResourceDictionary()
         {
             Source = new Uri(@"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Forms\FramingDimensioning\UI\Resources\TemplateResources\TabTemplates.xaml", UriKind.RelativeOrAbsolute)
         };
@@ -59,23 +59,16 @@ public static class TreeConfigWindowHelper
             Source = new Uri(@"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\Classes\Mark\NumberingSetup\View\NumberingSetupTabTemplates.xaml", UriKind.RelativeOrAbsolute)
         };
 
-        // Built here but never merged; truss member mark templates are added only through
-        // SetTrussNumberingTemplateDictionaries.
-        var control10 = new ResourceDictionary()
-        {
-            Source = new Uri(@"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\TrussRT\TrussMemberMark\View\TrussMemberMarkTabTemplates.xaml", UriKind.RelativeOrAbsolute)
-        };
-
         // Later merged dictionaries win on duplicate keys, so this order decides which template is
         // used when keys clash.
-        window.Resources.MergedDictionaries.Add(control2);
-        window.Resources.MergedDictionaries.Add(control4);
-        window.Resources.MergedDictionaries.Add(control5);
-        window.Resources.MergedDictionaries.Add(control51);
-        window.Resources.MergedDictionaries.Add(control6);
-        window.Resources.MergedDictionaries.Add(control7);
-        window.Resources.MergedDictionaries.Add(control8);
-        window.Resources.MergedDictionaries.Add(control9);
+        window.Resources.MergedDictionaries.Add(comboBox);
+        window.Resources.MergedDictionaries.Add(headerTemplates);
+        window.Resources.MergedDictionaries.Add(smartAssembliesTemplates);
+        window.Resources.MergedDictionaries.Add(smartAssembliesConfigTemplates);
+        window.Resources.MergedDictionaries.Add(partConfigurationTabTemplates);
+        window.Resources.MergedDictionaries.Add(customJoinTabTemplates);
+        window.Resources.MergedDictionaries.Add(hipValleyTabTemplates);
+        window.Resources.MergedDictionaries.Add(dimensioningTabTemplates);
         window.Resources.MergedDictionaries.Add(marking);
         window.Resources.MergedDictionaries.Add(numberingSetup);
     }
@@ -85,11 +78,11 @@ public static class TreeConfigWindowHelper
     /// </summary>
     public static void SetTrussNumberingTemplateDictionaries(QuareTor.CommonControls.UI.TreeConfiguration.TreeConfigMainWindow window)
     {
-        var control10 = new ResourceDictionary()
+        var trussMemberMarkTabTemplates = new ResourceDictionary()
         {
             Source = new Uri(@"pack://application:,,,/QuareTor.Revit.FramingExtensions4D;component\TrussRT\TrussMemberMark\View\TrussMemberMarkTabTemplates.xaml", UriKind.RelativeOrAbsolute)
         };
 
-        window.Resources.MergedDictionaries.Add(control10);
+        window.Resources.MergedDictionaries.Add(trussMemberMarkTabTemplates);
     }
 }
