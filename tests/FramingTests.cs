@@ -25,7 +25,7 @@ public class FramingTests
         public bool AllowReference(Reference reference, XYZ position) => true;
     }
 
-    [Fact] // J13
+    [Fact]
     public void MarkParametersWithFramingLayerWritesFramingThenMarkValues()
     {
         var stud = new Element();
@@ -44,7 +44,7 @@ public class FramingTests
         mark.Apply(new Element(), true); // an element without the parameters is left alone
     }
 
-    [Fact] // J16
+    [Fact]
     public void BraceGroupFilterAllowsOnlyStudsOfABracingGroupOfTheirWallFrame()
     {
         var doc = new Document();
@@ -75,7 +75,7 @@ public class FramingTests
         Assert.False(filter.AllowElement(stud));
     }
 
-    [Fact] // J17
+    [Fact]
     public void CustomJoinItemContainsItsStartMiddleAndEndInOrder()
     {
         var data = new CustomJoinItemAnalyzedData { StartPoint = XYZ.Zero, MidPoint = new XYZ(1, 0, 0), EndPoint = new XYZ(2, 0, 0) };
@@ -89,7 +89,7 @@ public class FramingTests
         Assert.Equal(new[] { data.StartPoint, data.MidPoint, data.EndPoint }, points);
     }
 
-    [Fact] // J18
+    [Fact]
     public void CustomItemSymbolTakesJoiningWidthOnlyForSideTurnedAutomaticDepthItems()
     {
         var doc = new Document();
@@ -119,7 +119,7 @@ public class FramingTests
         Assert.True(item.TypeDefinition.IsDepthDefinedByExternalSources);
     }
 
-    [Fact] // J19
+    [Fact]
     public void EndLengthenPlanesAndSettings()
     {
         var end = new EndLengthen(new XYZ(2, 0, 0), new XYZ(1, 2, 3));
@@ -140,7 +140,7 @@ public class FramingTests
         Assert.Contains(end.Settings.Items, x => x.Key == "Gap" && x.Value.Contains(">2.5<"));
     }
 
-    [Fact] // J20
+    [Fact]
     public void BlockItemEventsDeliverThePublishedConnection()
     {
         var top = new TopCoverBlockItemsAddedOrRemovedEvent();
@@ -166,7 +166,7 @@ public class FramingTests
     private static ProfileSegment Segment(double x0, double z0, double x1, double z1) =>
         new ProfileSegment(Line.CreateBound(new XYZ(x0, 0, z0), new XYZ(x1, 0, z1)));
 
-    [Fact] // J21
+    [Fact]
     public void LeftRightSetterFactoryRuleAndPerpendicularJointMarks()
     {
         XYZ up = XYZ.BasisZ;

@@ -26,7 +26,7 @@ public class MeasureTests
         new SingleElementMeasurerGeneric(new DocumentContainer(_uiDoc),
             new ElementMeasureRule { DimensionType = _type }, new DimensionTypesRepository(_doc), view);
 
-    [Fact] // J9
+    [Fact]
     public void MeasureCreatesDimensionOfRuleTypeInGivenView()
     {
         var view = _doc.Add(new View());

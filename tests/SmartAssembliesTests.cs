@@ -14,7 +14,7 @@ using Xunit;
 
 public class SmartAssembliesTests
 {
-    [Fact] // J34
+    [Fact]
     public void DetailLineStyleIsSetOnlyForAnExactlyNamedLineStyleTheCurveAccepts()
     {
         var doc = new Document();
@@ -35,7 +35,7 @@ public class SmartAssembliesTests
         setter.SetDetailLineStyleIfNeeded(null, "Dash");
     }
 
-    [Fact] // J35
+    [Fact]
     public void RebarImageOptionsRoundTripInTheToolFolderOrItsAssembliesFolder()
     {
         string root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
@@ -64,7 +64,7 @@ public class SmartAssembliesTests
         }
     }
 
-    [Fact] // J36
+    [Fact]
     public void LineAndReferenceKeepsItsOwnCopyOfTheLine()
     {
         var line = Line.CreateBound(XYZ.Zero, new XYZ(1, 2, 3));
@@ -77,7 +77,7 @@ public class SmartAssembliesTests
         Assert.Null(new LineAndReference(null, reference).L);
     }
 
-    [Fact] // J37
+    [Fact]
     public void ViewBoxFilterAllowsWhatTheViewShowsAndNull()
     {
         var doc = new Document();
@@ -92,7 +92,7 @@ public class SmartAssembliesTests
         Assert.True(filter.Allow(null));
     }
 
-    [Fact] // J38
+    [Fact]
     public void AssemblyViewTypesGroupIntoTheirPairs()
     {
         var expected = new Dictionary<RevitAssemblyViewType, ViewTypeAbstarct>
