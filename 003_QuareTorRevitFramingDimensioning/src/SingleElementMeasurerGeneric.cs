@@ -35,31 +35,31 @@ namespace QuareTor.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
         {
             // Stays null when no element is given, so callers get null rather than an empty
             // sequence.
-            IList<Dimension> ds = null;
+            IList<Dimension> dimensions = null;
             
             if (item != null)
             {
-               ElementMeasurerGeneric em;
+               ElementMeasurerGeneric measurer;
                // A null view picks the constructor without a view provider; the same null view is
                // still passed on to MeasureElement.
                if (_view != null)
                {
-                   em = new ElementMeasurerGeneric(_docH.UiDoc, new QuickProvider<View>(_view));
+                   measurer = new ElementMeasurerGeneric(_docH.UiDoc, new QuickProvider<View>(_view));
                }
                else
                {
-                   em = new ElementMeasurerGeneric(_docH.UiDoc);
+                   measurer = new ElementMeasurerGeneric(_docH.UiDoc);
                }
                
             
                // The style is looked up by the rule's type id on every call, so a changed
                // repository takes effect on the next element.
-               em.Dimensioner.DimensionType = _dimensionTypeProvider.GetDimensionType(_measurementRule.DimensionType.Id);
-               ds = em.MeasureElement(item, _measurementRule, _view);
+               measurer.Dimensioner.DimensionType = _dimensionTypeProvider.GetDimensionType(_measurementRule.DimensionType.Id);
+               dimensions = measurer.MeasureElement(item, _measurementRule, _view);
              
             }
 
-            return ds;
+            return dimensions;
         }
     }
 }

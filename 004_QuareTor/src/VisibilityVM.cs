@@ -8,7 +8,7 @@ public class VisibilityVM :INotifyPropertyChanged
     private bool _back;
     private bool _front = true;
     private bool _side = true;
-    private bool _isMainGeomentryFrontEnabled = true;
+    private bool _isMainGeomentryFrontReadOnly = true;
     public VisibilityVM()
     {
 
@@ -71,10 +71,10 @@ public class VisibilityVM :INotifyPropertyChanged
     [XmlIgnore]
     public bool IsMainGeomentryFrontReadOnly
     {
-        get { return _isMainGeomentryFrontEnabled; }
+        get { return _isMainGeomentryFrontReadOnly; }
         set
         {
-            _isMainGeomentryFrontEnabled = value;
+            _isMainGeomentryFrontReadOnly = value;
             OnPropertyChanged(nameof(IsMainGeomentryFrontReadOnly));
         }
     }
